@@ -25,4 +25,44 @@ public class PruebasJuego
         Motor.Correr(10, KeyCode.A);
         Assert.Equal(-1f, mestre.transform.position.x, 3);
     }
+
+    [Fact]
+    public void J1_CadaBotonCargaLaEscenaQueNombra()
+    {
+        Escenas.Cargar("1_Inicio");
+        var pasos = ("AbreEscenarios 2_Escenarios EscenarioParque 1_Parque Escape 3_Pausa Volver 3_Pausa "
+            + "AbreEscenarios 2_Escenarios EscenarioCiudad 2_City Escape 3_Pausa EscenarioParque 1_Parque Escape 3_Pausa "
+            + "EscenarioCiudad 2_City Escape 3_Pausa EscenarioHabitacion 3_Room Escape 3_Pausa EscenarioEspacio 4_Space "
+            + "Escape 3_Pausa EscenarioMuralla 6_Muralla Escape 3_Pausa EscenarioCastillo 7_Castillo Escape 3_Pausa "
+            + "EscenaCreditos 5_Creditos Volver 5_Creditos MenuPrincipal 1_Inicio EscenaCreditos 5_Creditos "
+            + "MenuPrincipal 1_Inicio EscenaControles 4_Controles MenuPrincipal 1_Inicio AbreEscenariosMedievales 3_Medieval "
+            + "EscenarioMuralla 6_Muralla Escape 3_Pausa AbreEscenariosMedievales 3_Medieval EscenarioCastillo 7_Castillo "
+            + "Escape 3_Pausa EscenaControles 4_Controles MenuPrincipal 1_Inicio AbreEscenarios 2_Escenarios "
+            + "EscenarioHabitacion 3_Room Escape 3_Pausa AbreEscenarios 2_Escenarios EscenarioEspacio 4_Space "
+            + "Escape 3_Pausa MenuPrincipal 1_Inicio").Split(' ');
+        for (int i = 0; i < pasos.Length; i += 2)
+        {
+            if (pasos[i] == "Escape")
+            {
+                Motor.Correr(1, KeyCode.Escape);
+            }
+            else
+            {
+                Assert.True(Escenas.Pulsar(pasos[i]), pasos[i]);
+            }
+            Assert.Equal(pasos[i + 1], Escenas.escena);
+        }
+    }
+
+    [Fact]
+    public void J2_SalirJuegoTerminaElPrograma()
+    {
+        Escenas.Cargar("1_Inicio");
+        Escenas.Pulsar("SalirJuego");
+        Assert.True(Motor.salir);
+        Motor.salir = false;
+        Escenas.Cargar("3_Pausa");
+        Escenas.Pulsar("SalirJuego");
+        Assert.True(Motor.salir);
+    }
 }
