@@ -10,13 +10,12 @@ public class PruebasJuego
     const int caida = 190;
 
     // Loads a level whose spawner drops only the objects with this tag, straight above the player.
-    static GeneradorObjetos Nivel(string tag, string escena = "1_Parque")
+    static void Nivel(string tag)
     {
-        Escenas.Cargar(escena);
+        Escenas.Cargar("1_Parque");
         var generador = Object.FindObjectsOfType<GeneradorObjetos>()[0];
         generador.sprites = generador.sprites.Where(s => s.CompareTag(tag)).ToArray();
         generador.spawnDistance = 0;
-        return generador;
     }
 
     [Fact]
