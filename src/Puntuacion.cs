@@ -13,13 +13,13 @@ public class Puntuacion : MonoBehaviour
         if (instancia == null)
         {
             instancia = this;
+            DontDestroyOnLoad(this);
         }
         else
         {
             // Destroy(this) removes only the component, leaving the GameObject in place.
             Destroy(this);
         }
-        DontDestroyOnLoad(this);
         // This conflicts with the 60 fps set by the movement scripts; whichever runs last wins.
         Application.targetFrameRate = 30;
     }

@@ -41,9 +41,12 @@ public class UIController : MonoBehaviour
         if ((vida - cantidad) > 0)
         {
             vida -= cantidad;
-            // After decrementing, vida indexes the last visible heart, so hearts are hidden from
+            // After decrementing, vida indexes the first heart to hide, so hearts are hidden from
             // the end.
-            corazones[vida].gameObject.SetActive(false);
+            for (int i = vida; i < vida + cantidad; i++)
+            {
+                corazones[i].gameObject.SetActive(false);
+            }
         }
         else
         {

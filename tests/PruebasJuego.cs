@@ -92,6 +92,10 @@ public class PruebasJuego
         UIController.instancia.QuitarCorazon(1);
         Assert.Contains("corazones=1 |", Escenas.Describir());
         Assert.True(UIController.instancia.corazones[0].activeInHierarchy);
+        Escenas.Cargar("1_Parque");
+        Motor.Correr(1);
+        UIController.instancia.QuitarCorazon(2);
+        Assert.Contains("corazones=1 |", Escenas.Describir());
         Nivel("Roca");
         Motor.Correr(caida);
         Assert.Equal("8_GameOver", Escenas.escena);
