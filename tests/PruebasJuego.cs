@@ -19,7 +19,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J3_AndarMueveAlJugadorYGiraElSpriteAlCambiarDeSentido()
+    public void AndarMueveAlJugadorYGiraElSpriteAlCambiarDeSentido()
     {
         Escenas.Cargar("1_Parque");
         var jugador = GameObject.FindWithTag("Player");
@@ -40,7 +40,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J4_CadaSpawnDelayCaeUnObjetoDesdeLaAlturaDelGenerador()
+    public void CadaSpawnDelayCaeUnObjetoDesdeLaAlturaDelGenerador()
     {
         Nivel("Roca");
         Motor.Correr(58);
@@ -55,7 +55,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J5_AtraparUnObjetoHaceLoQueDiceSuEtiqueta()
+    public void AtraparUnObjetoHaceLoQueDiceSuEtiqueta()
     {
         Nivel("Moneda");
         Motor.Correr(caida);
@@ -84,7 +84,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J6_LasVidasSeQuitanDesdeElUltimoCorazonYSinEllasSeAcabaElJuego()
+    public void LasVidasSeQuitanDesdeElUltimoCorazonYSinEllasSeAcabaElJuego()
     {
         Nivel("Corazon");
         Motor.Correr(caida);
@@ -102,7 +102,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J7_ElSueloDestruyeLoQueLlegaAEl()
+    public void ElSueloDestruyeLoQueLlegaAEl()
     {
         Nivel("Moneda");
         Motor.Correr(62, KeyCode.D);
@@ -113,7 +113,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J8_ElTiempoCuentaSegundosEnterosYLosGuardaEnLaPuntuacion()
+    public void ElTiempoCuentaSegundosEnterosYLosGuardaEnLaPuntuacion()
     {
         Escenas.Cargar("3_Room");
         Motor.Correr(150);
@@ -122,7 +122,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J9_UnaSolaPuntuacionPasaDeEscenaYCadaNivelLaPoneACero()
+    public void UnaSolaPuntuacionPasaDeEscenaYCadaNivelLaPoneACero()
     {
         Escenas.Cargar("1_Inicio");
         var puntuacion = Puntuacion.instancia;
@@ -138,7 +138,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J10_EscapeEnUnNivelPausa()
+    public void EscapeEnUnNivelPausa()
     {
         Escenas.Cargar("4_Space");
         Motor.Correr(30);
@@ -148,7 +148,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J11_ElFinalMuestraMonedasPorSegundos()
+    public void ElFinalMuestraMonedasPorSegundos()
     {
         Nivel("Moneda");
         Motor.Correr(250);
@@ -158,7 +158,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J1_CadaBotonCargaLaEscenaQueNombra()
+    public void CadaBotonCargaLaEscenaQueNombra()
     {
         Escenas.Cargar("1_Inicio");
         var pasos = ("AbreEscenarios 2_Escenarios EscenarioParque 1_Parque Escape 3_Pausa Volver 3_Pausa "
@@ -186,7 +186,7 @@ public class PruebasJuego
     }
 
     [Fact]
-    public void J2_SalirJuegoTerminaElPrograma()
+    public void SalirJuegoTerminaElPrograma()
     {
         Escenas.Cargar("1_Inicio");
         Escenas.Pulsar("SalirJuego");
